@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class SetChildrenToZero : MonoBehaviour {
+	public float gcOffset;
+
+	// Use this for initialization
+	void Start () 
+	{
+		Vector3 temp;
+		temp.x = 0; temp.y = 0; temp.z = 0;
+
+		temp.x = transform.position.x;
+		temp.y = transform.position.y - gcOffset;
+
+		// Places the first child gcOffset below this object, with z set to 0.
+		transform.GetChild(0).transform.position = temp;
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
