@@ -17,11 +17,11 @@ public class WalkingAudioScript : MonoBehaviour {
 	/// </summary>
 	void playWalk(){
 		Debug.Log ("SQUISH!!!");
-		gameObject.audio.Stop();
+		gameObject.audio.Play();
 	}
 
 	void stopWalk(){
 		Debug.Log ("No more squish");
-		gameObject.audio.Play ();
+		gameObject.audio.Stop ();
 	}
 }
