@@ -57,9 +57,7 @@ public class Component : Object {
 	public GameObject gameObject;
 
 	public Transform transform { get { return gameObject.transform; } }
-	public Renderer renderer { get { return GetComponent<Renderer>(); } }
-
-	public T GetComponent<T> () { return gameObject.GetComponent<T>(); }
+	public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
 
 	public void SendMessage (string methodName) { gameObject.SendMessage(methodName); }
 }
