@@ -44,8 +44,10 @@ public class platformMover : MonoBehaviour {
 			//MOVE HORIZONTALLY
 			//////////////////////////
 
-			if (transform.position.x >= startX + (distance/2) || transform.position.x <= startX - (distance/2)) {
-				direction*= -1;
+			if (transform.position.x >= startX + (distance/2)) {
+				direction = -1;
+			} else if (transform.position.x <= startX - (distance/2)) {
+				direction = 1;
 			}
 			
 			// The speed is scaled by deltaTime, so the travel per second does not depend on frame
@@ -56,8 +58,10 @@ public class platformMover : MonoBehaviour {
 			//MOVE VERTICALLY
 			//////////////////////////
 
-			if (transform.position.y >= startY + (distance/2) || transform.position.y <= startY - (distance/2)) {
-				direction*= -1;
+			if (transform.position.y >= startY + (distance/2)) {
+				direction = -1;
+			} else if (transform.position.y <= startY - (distance/2)) {
+				direction = 1;
 			}
 			
 			transform.Translate(new Vector3(0f,speedR * direction * Time.deltaTime, 0f));
