@@ -7,13 +7,13 @@ public class SetChildrenToZero : MonoBehaviour {
 	void Start () 
 	{
 		Vector3 temp;
-		temp.x = 0; temp.y = 0; temp.z = 0;
+		temp.z = 0;
 
 		temp.x = transform.position.x;
 		temp.y = transform.position.y - gcOffset;
 
 		// Places the first child gcOffset below this object, with z set to 0.
-		transform.GetChild(0).transform.position = temp;
+		transform.GetChild(0).position = temp;
 
 	}
 	
