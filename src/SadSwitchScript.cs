@@ -28,9 +28,9 @@ public class SadSwitchScript : MonoBehaviour {
 		}
 	}
 
-	void OnTriggerEnter2D (Collider2D foo) {
-		if (foo.gameObject.tag=="Player"){
-			Debug.Log("SAD",foo);
+	void OnTriggerEnter2D (Collider2D other) {
+		if (other.gameObject.tag=="Player"){
+			Debug.Log("SAD",other);
 			if (cooldown==0)
 			{
 				gc.SendMessage ("setMoodSad");
