@@ -25,23 +25,23 @@ public class SpriteSwitch : MonoBehaviour {
 	/// sprite unchanged.
 	/// </summary>
 	void changeMood (int mood) {
-		SpriteRenderer GO = gameObject.GetComponent<SpriteRenderer>();
+		SpriteRenderer spriteRenderer = gameObject.GetComponent<SpriteRenderer>();
 
 		switch (mood) {
 		case 5:
-			GO.sprite = neutral;
+			spriteRenderer.sprite = neutral;
 			break; 
 		case 1:
-			GO.sprite = angry;
+			spriteRenderer.sprite = angry;
 			break; 
 		case 2:
-			GO.sprite = sad;
+			spriteRenderer.sprite = sad;
 			break; 
 		case 3:
-			GO.sprite = happy;
+			spriteRenderer.sprite = happy;
 			break; 
 		case 4:
-			GO.sprite = calm;
+			spriteRenderer.sprite = calm;
 			break; 
 		}
 
