@@ -31,16 +31,16 @@ public class SpriteSwitch : MonoBehaviour {
 		case 5:
 			spriteRenderer.sprite = neutral;
 			break; 
-		case 1:
+		case (int)moodState.Angry:
 			spriteRenderer.sprite = angry;
 			break; 
-		case 2:
+		case (int)moodState.Sad:
 			spriteRenderer.sprite = sad;
 			break; 
-		case 3:
+		case (int)moodState.Happy:
 			spriteRenderer.sprite = happy;
 			break; 
-		case 4:
+		case (int)moodState.Calm:
 			spriteRenderer.sprite = calm;
 			break; 
 		}

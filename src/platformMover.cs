@@ -28,7 +28,7 @@ public class platformMover : MonoBehaviour {
 	void Update () {
 
 		//GREEN mood only
-		if (mood == 4)
+		if (mood == (int)moodState.Calm)
 		{
 			if (speedR>greenSpeed){
 				speedR -= greenAccel;

@@ -25,7 +25,7 @@ public class platformMover1 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//GREEN mood only
-		if (mood == 4)
+		if (mood == (int)moodState.Calm)
 		{
 			// The speed steps by greenAccel each frame, so it can go slightly past greenSpeed.
 			if (speedR>greenSpeed){

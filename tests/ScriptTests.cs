@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// One class, so that the tests, which share the stand-in's scene, run one at a time.
+// One class, so the tests, which share the stand-in's scene, run one at a time.
 public class ScriptTests {
 
 	// How far a platform has gone from the origin along its one axis.
